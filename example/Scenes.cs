@@ -30,8 +30,12 @@ public static class Scenes {
 		Prefab<Bottle> ("StickBottleAnim", 6);
 		Prefab<Bottle> ("FanBottle", 8);
 		Prefab<Bottle> ("FanBottleAnim", 8);
-		foreach (string name in new[] { "BullEyeModern", "BulleyePack8", "BulleyePack9" })
-			Prefab<Bulleye> (name, 3);
+		foreach (string name in new[] { "BullEyeModern", "BulleyePack8", "BulleyePack9" }) {
+			// The centre ring keeps its default points; the outer rings count less.
+			Bulleye[] rings = Prefab<Bulleye> (name, 3);
+			rings[1].points = 6;
+			rings[2].points = 3;
+		}
 		SceneManager.AddScene ("Loading", () => Wire (new GameObject ("LanguagesScript").AddComponent<LanguagesScript> ()));
 		SceneManager.AddScene ("Menu", Menu);
 		SceneManager.AddScene ("Guns", Guns);

@@ -526,8 +526,8 @@ public class GameManager : MonoBehaviour {
 				Target[] targets = FindObjectsOfType ((typeof(Target))) as Target[];
 				totalTargets = targets.Length;
 				totalTargetText.text = "" + totalTargets;
-				BullEyeScoreText.text = "" + (BullEyeScore) + "/" + totalScore + "";			
 			}
+			BullEyeScoreText.text = "" + (BullEyeScore) + "/" + totalScore + "";			
 		} 
 		else if (MenuManager.LevelNo == 2) 
 		{
@@ -537,8 +537,8 @@ public class GameManager : MonoBehaviour {
 				// 6 turns it on and cross-fades to "moveing" instead.
 				seconLevelBe.GetComponentInParent<Animation> ().enabled = false; 
 
-				BullEyeScoreText.text = "" + (BullEyeScore) + "/" + totalScore + "";	
 			}
+			BullEyeScoreText.text = "" + (BullEyeScore) + "/" + totalScore + "";	
 
 		} 
 		else if (MenuManager.LevelNo == 3) 
@@ -548,8 +548,8 @@ public class GameManager : MonoBehaviour {
 				Bottle[] bottle = FindObjectsOfType ((typeof(Bottle))) as Bottle[];
 				totalTargets = bottle.Length;
 				totalTargetText.text = "" + totalTargets;
-				BullEyeScoreText.text = "" + (BullEyeScore) + "/" + totalScore + "";			
 			}
+			BullEyeScoreText.text = "" + (BullEyeScore) + "/" + totalScore + "";			
 		} 
 		else if (MenuManager.LevelNo == 4) 
 		{
