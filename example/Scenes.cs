@@ -98,8 +98,52 @@ public static class Scenes {
 	}
 
 	static void Menu () {
+		Wire (new GameObject ("ScoreManager").AddComponent<ScoreManager> ());
+		new GameObject ("LanguageDropDown", typeof(RectTransform), typeof(Dropdown));
+		Wire (new GameObject ("LanguagesScript").AddComponent<LanguagesScript> ());
+
+		UserProfileScript profile = new GameObject ("UserProfile").AddComponent<UserProfileScript> ();
+		profile.Toggle_Male = Child (profile.gameObject, "Toggle_Male", typeof(RectTransform), typeof(Toggle)).GetComponent<Toggle> ();
+		profile.Toggle_Female = Child (profile.gameObject, "Toggle_Female", typeof(RectTransform), typeof(Toggle)).GetComponent<Toggle> ();
+		Wire (profile);
+		profile.Null_Panel.SetActive (false);
+		profile.Male.SetActive (false);
+		profile.Female.SetActive (false);
+
+		VolumeControl settings = new GameObject ("Settings", typeof(AudioSource)).AddComponent<VolumeControl> ();
+		settings.slider = Slider (settings, "GameMusic");
+		settings.soundSlider = Slider (settings, "SoundEffect");
+		settings.sensitivity = Slider (settings, "Sensitivity");
+		sensitivity mouse = new GameObject ("MouseSensitivity").AddComponent<sensitivity> ();
+		mouse._sensitivity = Slider (mouse, "Slider");
+
+		// The level strip: a tile a level, 100 apart, each but the first under its lock, dragged
+		// across the snap point.
+		MenuManager menu = new GameObject ("MenuManager").AddComponent<MenuManager> ();
+		GameObject panel = menu.LevelsPanel = Child (menu.gameObject, "LevelsPanel", typeof(RectTransform), typeof(SwipeScript), typeof(scrollsnap));
+		GameObject strip = Child (panel, "Levels", typeof(RectTransform));
+		GameObject[] tiles = Strip.Select (level => Child (strip, "Level" + level, typeof(RectTransform))).ToArray ();
+		for (int i = 0; i < tiles.Length; i++)
+			tiles[i].transform.localPosition = new Vector3 (100 * i, 0);
+		menu.Locks = tiles.Skip (1).Select (tile => Child (tile, "Lock")).ToArray ();
+		SwipeScript swipe = panel.GetComponent<SwipeScript> ();
+		swipe.levels = strip;
+		swipe.background = Child (panel, "Background", typeof(RectTransform));
+		swipe.clamp = new float[] { -100 * (tiles.Length - 1), 0 };
+		swipe.multiplyer = 1000;
+		scrollsnap snap = panel.GetComponent<scrollsnap> ();
+		snap.Level = tiles;
+		snap.Temp = Child (panel, "SnapPoint", typeof(RectTransform)).transform;
+		panel.SetActive (false);
+	}
+
+	static Slider Slider (Component owner, string name) {
+		return Child (owner.gameObject, name, typeof(RectTransform), typeof(Slider)).GetComponent<Slider> ();
 	}
 
 	static void Guns () {
+		new GameObject ("GunManager", typeof(GunManager));
+		Wire (new GameObject ("ScoreManager").AddComponent<ScoreManager> ());
+		Wire (new GameObject ("LanguagesScript").AddComponent<LanguagesScript> ());
 	}
 }

@@ -186,9 +186,8 @@ public class LanguagesScript : MonoBehaviour {
 	public Text Guns_Score_text;
 	
 	/// <summary>
-	/// Hidden from the Inspector, so it must be assigned some other way before Start runs on the
-	/// "Menu" scene and before LangaugeChanged is called. The code here reads it in those two
-	/// places without a null check.
+	/// Hidden from the Inspector: Start looks it up in the "Menu" scene before it syncs it, and
+	/// LangaugeChanged reads it from there without a null check.
 	/// </summary>
 	[HideInInspector]
 	public Dropdown LanguageDropDown;
@@ -209,6 +208,7 @@ public class LanguagesScript : MonoBehaviour {
 		// silently.
 		if (Application.loadedLevelName == "Menu") 
 		{
+			LanguageDropDown = FindObjectOfType (typeof(Dropdown)) as Dropdown;
 			// Setting Dropdown.value to a different index raises its onValueChanged event. If
 			// LangaugeChanged is hooked to that event, it runs again and saves the same index. A
 			// stored value outside 0 to 3 leaves the dropdown where it was.

@@ -5,9 +5,11 @@ using Xunit;
 // The engine keeps its state in statics, so the tests run one at a time.
 [assembly: CollectionBehavior (DisableTestParallelization = true)]
 
-// What every test starts from: no saved preferences, time running, no level or gun chosen.
+// What every test starts from: the last test's scene gone, no saved preferences, time running,
+// no level or gun chosen.
 public abstract class Host {
 	protected Host () {
+		Scenes.Open ("Loading");
 		PlayerPrefs.DeleteAll ();
 		Time.timeScale = 1;
 		MenuManager.LevelNo = 0;
