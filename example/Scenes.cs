@@ -130,7 +130,7 @@ public static class Scenes {
 		swipe.levels = strip;
 		swipe.background = Child (panel, "Background", typeof(RectTransform));
 		swipe.clamp = new float[] { -100 * (tiles.Length - 1), 0 };
-		swipe.multiplyer = 1000;
+		swipe.multiplyer = 400;
 		scrollsnap snap = panel.GetComponent<scrollsnap> ();
 		snap.Level = tiles;
 		snap.Temp = Child (panel, "SnapPoint", typeof(RectTransform)).transform;

@@ -16,6 +16,7 @@ public class HitTests : Host {
 		Frames (21);
 		Assert.True (game.LevelComplet.activeSelf);
 		Assert.Equal ("Your Score: 56", game.ComplShowScor.text);
+		Assert.False (game.RatesUs.activeSelf);
 		Assert.Equal ("Total Earning: $56", game.ComplShowEarning.text);
 		Assert.Equal (1, PlayerPrefs.GetInt ("UnlockL4"));
 		Assert.Equal (56, PlayerPrefs.GetInt ("HightScore"));

@@ -23,6 +23,19 @@ public abstract class Host {
 			Application.RunFrame (seconds);
 	}
 
+	// What the game prints while the action runs.
+	protected static string Log (System.Action action) {
+		System.IO.TextWriter console = System.Console.Out;
+		System.IO.StringWriter log = new System.IO.StringWriter ();
+		System.Console.SetOut (log);
+		try {
+			action ();
+		} finally {
+			System.Console.SetOut (console);
+		}
+		return log.ToString ();
+	}
+
 	protected static T Find<T> () where T : Object => Object.FindObjectOfType<T> ();
 
 	protected static T[] FindAll<T> () where T : Object => Object.FindObjectsOfType (typeof(T)).Cast<T> ().ToArray ();

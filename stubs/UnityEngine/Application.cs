@@ -75,7 +75,7 @@ namespace UnityEngine
 
 		internal static void Frame (float frameTime)
 		{
-			Time.deltaTime = frameTime * Time.timeScale;
+			Time.frameTime = frameTime;
 			Routine[] waiting = routines.ToArray ();
 			foreach (MonoBehaviour behaviour in Behaviours ().Where (b => !b.started))
 			{
@@ -174,8 +174,11 @@ namespace UnityEngine
 
 	public static class Time
 	{
+		internal static float frameTime;
 		public static float timeScale = 1;
-		public static float deltaTime { get; internal set; }
+
+		// The frame's time times the time scale as it stands.
+		public static float deltaTime => frameTime * timeScale;
 	}
 
 	// Kept in memory, and in a file when the host names one.
