@@ -41,17 +41,19 @@ public class PlayTests : Host {
 		Assert.Equal (1, PlayerPrefs.GetInt ("UnlockL6"));
 	}
 
-	[Fact]
-	public void Level333ShowsTheFinalPanelWhenTheTimeRunsOut () {
-		GameManager game = OpenLevel (333, 3);
+	[Theory]
+	[InlineData (222, 90, false, "UnlockL11")]
+	[InlineData (333, 130, true, "UnlockL16")]
+	public void BonusLevelEndsCompleteWhenTheTimeRunsOut (int level, int seconds, bool final, string unlock) {
+		GameManager game = OpenLevel (level, 3);
 		game.PlayButton ();
-		Frames (128, 1f);
-		Assert.False (game.FinalLevel.activeSelf);
+		Frames (seconds - 2, 1f);
+		Assert.False ((final ? game.FinalLevel : game.LevelComplet).activeSelf);
 		Frames (2, 1f);
 
-		Assert.True (game.FinalLevel.activeSelf);
+		Assert.True ((final ? game.FinalLevel : game.LevelComplet).activeSelf);
 		Assert.False (game.GameOver.activeSelf);
-		Assert.Equal (1, PlayerPrefs.GetInt ("UnlockL16"));
+		Assert.Equal (1, PlayerPrefs.GetInt (unlock));
 	}
 
 	[Fact]
