@@ -7,15 +7,19 @@ public class Target : MonoBehaviour {
 
 	public int points = 8;
 
-	/// <summary>
-	/// Adds the points to the level score and the earnings, then takes the target out of the count
-	/// that holds back the next spawn, and out of the scene.
-	/// </summary>
 	public void Hit () {
+		Down (this, points);
+	}
+
+	/// <summary>
+	/// Adds the points to the level score and the earnings, then takes the target or bottle out of
+	/// the count that holds back the next spawn, and out of the scene.
+	/// </summary>
+	public static void Down (MonoBehaviour hit, int points) {
 		GameManager gameManager = FindObjectOfType (typeof(GameManager)) as GameManager;
 		gameManager.BullEyeScore += points;
 		gameManager.targetSpawned--;
 		(FindObjectOfType (typeof(ScoreManager)) as ScoreManager).AddScore (points);
-		Destroy (gameObject);
+		Destroy (hit.gameObject);
 	}
 }
