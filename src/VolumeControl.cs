@@ -37,8 +37,7 @@ public class VolumeControl : MonoBehaviour
         // Sensitivity 
         if (sensitivity)
         {
-            // sensitivity.cs writes the same key with the slider value times 5, so the two stored
-            // scales differ.
+            // sensitivity.cs writes its own slider value under the same key, on the same scale.
             SmoothMouseLook.smoothSpeed = PlayerPrefs.GetFloat("Sensitivity", 0.5f);
             sensitivity.value = SmoothMouseLook.smoothSpeed;
         }

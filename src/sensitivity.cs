@@ -9,26 +9,26 @@ public class sensitivity : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        // The saved value is not used; the slider always starts at 0.6.
-        float saved = PlayerPrefs.GetFloat("Sensitivity");
-        _sensitivity.value = 0.6f;
+        // The slider starts at the saved value, 0.6 when nothing is saved.
+        float saved = PlayerPrefs.GetFloat("Sensitivity", 0.6f);
+        _sensitivity.value = saved;
     }
 
     // Update is called once per frame
     void Update()
     {
-        // Scales the slider by 5, e.g. 0.6 gives 3. It is written every frame to the key
-        // VolumeControl also uses.
+        // Scales the slider by 5, e.g. 0.6 gives 3. The slider value itself is written every frame,
+        // on the scale VolumeControl reads and writes under the same key.
         float sens = _sensitivity.value * 5;
         Sens = sens;
-        PlayerPrefs.SetFloat("Sensitivity", Sens);
+        PlayerPrefs.SetFloat("Sensitivity", _sensitivity.value);
     }
 
     // When close game
     void OnApplicationQuit()
     {
 
-        PlayerPrefs.SetFloat("Sensitivity", Sens);
+        PlayerPrefs.SetFloat("Sensitivity", _sensitivity.value);
         PlayerPrefs.Save();
 
 

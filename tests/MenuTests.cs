@@ -95,8 +95,11 @@ public class MenuTests : Host {
 		Assert.Equal (0.4f, settings.soundSlider.value);
 		Assert.Equal (0.7f, settings.sensitivity.value);
 		Assert.Equal (0.7f, SmoothMouseLook.smoothSpeed);
-		// sensitivity's own slider starts at 0.6 and is saved times 5, after VolumeControl's.
-		Assert.Equal (3f, PlayerPrefs.GetFloat ("Sensitivity"));
+		// sensitivity's own slider is restored too, scaled by 5 and saved on the same scale.
+		sensitivity mouse = Find<sensitivity> ();
+		Assert.Equal (0.7f, mouse._sensitivity.value);
+		Assert.Equal (3.5f, mouse.Sens);
+		Assert.Equal (0.7f, PlayerPrefs.GetFloat ("Sensitivity"));
 
 		settings.slider.value = 0.8f;
 		settings.soundSlider.value = 0.2f;
@@ -106,12 +109,18 @@ public class MenuTests : Host {
 		Assert.Equal (0.2f, PlayerPrefs.GetFloat ("Sound"));
 		Assert.Equal (0.2f, AudioListener.volume);
 
-		Find<sensitivity> ()._sensitivity.value = 0.5f;
+		mouse._sensitivity.value = 0.5f;
 		Frames (1);
 		settings.GetComponent<AudioSource> ().volume = 0.1f;
 		Application.Quit ();
 		Assert.Equal (0.1f, PlayerPrefs.GetFloat ("CurVol"));
-		Assert.Equal (2.5f, PlayerPrefs.GetFloat ("Sensitivity"));
+		Assert.Equal (0.5f, PlayerPrefs.GetFloat ("Sensitivity"));
+
+		// The next run starts where the player left the sliders.
+		settings = Open<VolumeControl> ("Menu");
+		Assert.Equal (0.5f, Find<sensitivity> ()._sensitivity.value);
+		Assert.Equal (0.5f, settings.sensitivity.value);
+		Assert.Equal (0.5f, SmoothMouseLook.smoothSpeed);
 	}
 
 	[Fact]
