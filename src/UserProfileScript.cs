@@ -26,9 +26,6 @@ public class UserProfileScript : MonoBehaviour
         if (PlayerPrefs.GetInt("PlayCounts", 0) == 0)
         {
             Info_Panel.SetActive(true);
-            // Marked on the first run before any choice is confirmed, so the setup panel shows
-            // only once.
-            PlayerPrefs.SetInt("PlayCounts", 1);
         }
         else
         {
@@ -64,12 +61,13 @@ public class UserProfileScript : MonoBehaviour
     // Button confirm
     public void Next_Btn_Fnc()
     {
-        // check becomes true only after a gender toggle is used. The null test is on the Text
-        // component, so an empty name still passes.
-        if (check == true && Name != null)
+        // check becomes true only after a gender toggle is used, and the name must not be empty.
+        if (check == true && Name.text != "")
         {
             User_Name = Name.text;
             PlayerPrefs.SetString("UserName", User_Name);
+            // The first run is over once the profile is confirmed or skipped.
+            PlayerPrefs.SetInt("PlayCounts", 1);
 
             // Based on the gender, show male or female character 
             if (Gender == true)
@@ -109,12 +107,13 @@ public class UserProfileScript : MonoBehaviour
     }
 
     /// <summary>
-    /// Gender is not stored here, so a later launch reads the Gender key and falls back to 0 if it
-    /// was never set.
+    /// Stores the male character shown here, so a later launch shows it again.
     /// </summary>
     public void Skip_Fnc()
     {
         Male.SetActive(true);
+        PlayerPrefs.SetInt("Gender", 1);
+        PlayerPrefs.SetInt("PlayCounts", 1);
         PlayerPrefs.SetString("UserName", "charlie");
         Title_Text.text = "Welcome Agent " + PlayerPrefs.GetString("UserName");
         Info_Panel.SetActive(false);

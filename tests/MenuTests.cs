@@ -53,6 +53,9 @@ public class MenuTests : Host {
 	public void ProfileAsksOnTheFirstRunAndGreetsOnTheNext () {
 		UserProfileScript profile = Open<UserProfileScript> ("Menu");
 		Assert.True (profile.Info_Panel.activeSelf);
+		// Left before the profile is confirmed or skipped: the next run asks again.
+		profile = Open<UserProfileScript> ("Menu");
+		Assert.True (profile.Info_Panel.activeSelf);
 		profile.Name.text = "Ada";
 		profile.Next_Btn_Fnc ();
 		Assert.True (profile.Null_Panel.activeSelf);
