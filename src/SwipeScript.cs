@@ -45,6 +45,7 @@ public class SwipeScript : MonoBehaviour
             Vector3 delta = mouseCurrentPostion - mouseLastFramePosition;
             // Reset every frame so the next delta covers only one frame of movement.
             mouseLastFramePosition = Camera.main.ScreenToViewportPoint(Input.mousePosition);
+            float lastX = levels.GetComponent<RectTransform>().anchoredPosition.x;
 
             levels.transform.Translate(delta.x * multiplyer, 0, 0);
 
@@ -56,9 +57,9 @@ public class SwipeScript : MonoBehaviour
             temp.x = Mathf.Clamp(temp.x, clamp[0], clamp[1]);
             levels.GetComponent<RectTransform>().anchoredPosition = temp;
 
-            // The background uses a fixed factor of 10 and is not clamped, so it keeps moving
-            // after the strip stops at a limit.
-            background.transform.Translate(delta.x*10 , 0, 0);
+            // The background follows the strip's own move after the clamp, scaled from multiplyer
+            // to 10, so it stops with the strip at a limit.
+            background.transform.Translate((temp.x - lastX) / multiplyer * 10, 0, 0);
 
         }
 

@@ -144,9 +144,11 @@ public class MenuTests : Host {
 		Input.SetMouse (new Vector3 (-100000, 300), false, false);
 		Frames (1);
 		Assert.Equal (-1700f, strip.anchoredPosition.x);
+		Assert.Equal (-42.5f, swipe.background.transform.position.x);
 		Input.SetMouse (new Vector3 (100000, 300), false, true);
 		Frames (1);
 		Assert.Equal (0f, strip.anchoredPosition.x);
+		Assert.Equal (0f, swipe.background.transform.position.x);
 		Input.SetMouse (new Vector3 (0, 300), false, false);
 		Frames (1);
 		Assert.Equal (0f, strip.anchoredPosition.x);
