@@ -703,6 +703,7 @@ public class GameManager : MonoBehaviour {
 			}
 			else
 			{
+				PlayerPrefs.SetInt("UnlockL11", 1);
 				StartCoroutine("OnLevelComplete");
 			}
 			BullEyeScoreText.text = "" + (BullEyeScore) + "" + "";	
@@ -749,7 +750,8 @@ public class GameManager : MonoBehaviour {
 			totaltimeText.text = string.Format("{0:0}:{1:00}", minutes, seconds);
 		}
 		// Every end condition uses 3 seconds as the cut-off, not 0. These checks run every frame
-		// while their condition holds, so the coroutine is started again each frame.
+		// while their condition holds, so the coroutine is started again each frame; a win's only
+		// until its panel shows, then while the rate prompt waits for an answer.
 		if (totalTime <= 3f && BullEyeScore < totalScore) {
 			
 			StartCoroutine ("OnGameOver");						
@@ -773,21 +775,23 @@ public class GameManager : MonoBehaviour {
 				{
 					
 					StartCoroutine ("OnLevelComplete");
+					if ( MenuManager.LevelNo == 111)
+					{
+						PlayerPrefs.SetInt("UnlockL6", 1);
+					}
+					else if ( MenuManager.LevelNo == 222)
+					{
+						PlayerPrefs.SetInt("UnlockL11", 1);
+					}
 				}
-			}
-			if ( MenuManager.LevelNo == 111)
-			{
-				PlayerPrefs.SetInt("UnlockL6", 1);
-			}
-			else if ( MenuManager.LevelNo == 222)
-			{
-				PlayerPrefs.SetInt("UnlockL11", 1);
 			}
 
 		}
 		else if (totalTime > 3f && BullEyeScore >= totalScore && MenuManager.LevelNo != 111 && MenuManager.LevelNo != 222 && MenuManager.LevelNo != 333) {
 			
-			StartCoroutine ("OnLevelComplete");
+			// CANCEL on the rate prompt (DeactiveRate) takes effect through a later run of it.
+			if (!LevelComplet.activeInHierarchy || RatesUs.activeInHierarchy && !PlayerPrefs.HasKey("isttime"))
+				StartCoroutine ("OnLevelComplete");
 
 			if (MenuManager.LevelNo == 1) {
 				PlayerPrefs.SetInt("UnlockL2", 1);

@@ -20,6 +20,9 @@ public class HitTests : Host {
 		Assert.Equal ("Total Earning: $56", game.ComplShowEarning.text);
 		Assert.Equal (1, PlayerPrefs.GetInt ("UnlockL4"));
 		Assert.Equal (56, PlayerPrefs.GetInt ("HightScore"));
+		// Once the panel shows, the completion is not run again frame after frame.
+		Frames (21);
+		Assert.DoesNotContain ("Completed", Log (() => Frames (1)));
 	}
 
 	[Fact]
