@@ -10,8 +10,7 @@ public class sensitivity : MonoBehaviour
     void Start()
     {
         // The slider starts at the saved value, 0.6 when nothing is saved.
-        float saved = PlayerPrefs.GetFloat("Sensitivity", 0.6f);
-        _sensitivity.value = saved;
+        _sensitivity.value = PlayerPrefs.GetFloat("Sensitivity", 0.6f);
     }
 
     // Update is called once per frame
@@ -19,8 +18,7 @@ public class sensitivity : MonoBehaviour
     {
         // Scales the slider by 5, e.g. 0.6 gives 3. The slider value itself is written every frame,
         // on the scale VolumeControl reads and writes under the same key.
-        float sens = _sensitivity.value * 5;
-        Sens = sens;
+        Sens = _sensitivity.value * 5;
         PlayerPrefs.SetFloat("Sensitivity", _sensitivity.value);
     }
 
