@@ -532,10 +532,10 @@ public class GameManager : MonoBehaviour {
 		else if (MenuManager.LevelNo == 2) 
 		{
 			if (BullEyeScore < totalScore) {
-				Bulleye seconLevelBe = FindObjectOfType (typeof(Bulleye)) as Bulleye;				
+				Bulleye bullseye = FindObjectOfType (typeof(Bulleye)) as Bulleye;				
 				// Level 2 turns off the bullseye's Animation every frame so it stays still. Level
 				// 6 turns it on and cross-fades to "moveing" instead.
-				seconLevelBe.GetComponentInParent<Animation> ().enabled = false; 
+				bullseye.GetComponentInParent<Animation> ().enabled = false; 
 
 			}
 			BullEyeScoreText.text = "" + (BullEyeScore) + "/" + totalScore + "";	
@@ -620,20 +620,20 @@ public class GameManager : MonoBehaviour {
 		else if (MenuManager.LevelNo == 6) 
 		{
 			if (BullEyeScore < totalScore) {
-				Bulleye seconLevelBe = FindObjectOfType (typeof(Bulleye)) as Bulleye;
+				Bulleye bullseye = FindObjectOfType (typeof(Bulleye)) as Bulleye;
 				
-				seconLevelBe.GetComponentInParent<Animation> ().enabled = true; 
-				seconLevelBe.GetComponentInParent<Animation> ().CrossFade ("moveing", 1);
+				bullseye.GetComponentInParent<Animation> ().enabled = true; 
+				bullseye.GetComponentInParent<Animation> ().CrossFade ("moveing", 1);
 			}
 			BullEyeScoreText.text = "" + (BullEyeScore) + "/" + totalScore + "";	
 		} 
 		else if (MenuManager.LevelNo == 7) 
 		{
 			if (BullEyeScore < totalScore) {
-				Bulleye seconLevelBe = FindObjectOfType (typeof(Bulleye)) as Bulleye;
+				Bulleye bullseye = FindObjectOfType (typeof(Bulleye)) as Bulleye;
 				
-				seconLevelBe.GetComponentInParent<Animation> ().enabled = true; 
-				seconLevelBe.GetComponentInParent<Animation> ().CrossFade ("levelv7Anim", 1);
+				bullseye.GetComponentInParent<Animation> ().enabled = true; 
+				bullseye.GetComponentInParent<Animation> ().CrossFade ("levelv7Anim", 1);
 				if(targetSpawned == 0) 
 				{
 					float seconds = 0.1f;
@@ -882,10 +882,10 @@ public class GameManager : MonoBehaviour {
 	void TargetPackSpawn()
 	{
 		// The pack sits 3 units along world z from spawnpoint 2 (index 1).
-		Vector3 left =  BottleSpawnpoints[1].transform.position + new Vector3(0,0,3);
-		Quaternion quate = BottleSpawnpoints[1].transform.rotation;
+		Vector3 spawnpoint =  BottleSpawnpoints[1].transform.position + new Vector3(0,0,3);
+		Quaternion quaternion = BottleSpawnpoints[1].transform.rotation;
 
-		Instantiate (TargetPack [0], left,quate);
+		Instantiate (TargetPack [0], spawnpoint,quaternion);
 	}
 
 	void LevelFourTarget()
