@@ -917,44 +917,44 @@ public class GameManager : MonoBehaviour {
 
 	void BullEyeSpawn()
 	{
-		Vector3 left = BottleSpawnpoints[1].transform.position;
-		Quaternion quate = BottleSpawnpoints[1].transform.rotation;
+		Vector3 spawnpoint = BottleSpawnpoints[1].transform.position;
+		Quaternion quaternion = BottleSpawnpoints[1].transform.rotation;
 		
-		Instantiate (BullEye, left,quate);
+		Instantiate (BullEye, spawnpoint,quaternion);
 	}
 
 	void StickBottleSpawn()
 	{
-		Vector3 left =  BottleSpawnpoints[3].transform.position ;
+		Vector3 spawnpoint =  BottleSpawnpoints[3].transform.position ;
 		// The stick and fan bottles take their position from spawnpoints 4 and 5 but their
 		// rotation from spawnpoint 2.
-		Quaternion quate = BottleSpawnpoints[1].transform.rotation;
+		Quaternion quaternion = BottleSpawnpoints[1].transform.rotation;
 		
-		Instantiate (StickBottle, left,quate);
+		Instantiate (StickBottle, spawnpoint,quaternion);
 	}
 
 	void FanBottleSpawn()
 	{
-		Vector3 left =  BottleSpawnpoints[4].transform.position;
-		Quaternion quate = BottleSpawnpoints[1].transform.rotation;
+		Vector3 spawnpoint =  BottleSpawnpoints[4].transform.position;
+		Quaternion quaternion = BottleSpawnpoints[1].transform.rotation;
 		
-		Instantiate (FanBottle, left,quate);
+		Instantiate (FanBottle, spawnpoint,quaternion);
 	}
 
 	void StickBottleSpawnAnim()
 	{
-		Vector3 left =  BottleSpawnpoints[3].transform.position;
-		Quaternion quate = BottleSpawnpoints[1].transform.rotation;
+		Vector3 spawnpoint =  BottleSpawnpoints[3].transform.position;
+		Quaternion quaternion = BottleSpawnpoints[1].transform.rotation;
 		
-		Instantiate (StickBottleAnim, left,quate);
+		Instantiate (StickBottleAnim, spawnpoint,quaternion);
 	}
 
 	void FanBottleSpawnAnim()
 	{
-		Vector3 left =  BottleSpawnpoints[4].transform.position;
-		Quaternion quate = BottleSpawnpoints[1].transform.rotation;
+		Vector3 spawnpoint =  BottleSpawnpoints[4].transform.position;
+		Quaternion quaternion = BottleSpawnpoints[1].transform.rotation;
 		
-		Instantiate (FanBottleAnim, left,quate);
+		Instantiate (FanBottleAnim, spawnpoint,quaternion);
 		// Only the animated fan bottle adds to targetSpawned (8). The stick bottles and bullseyes
 		// add nothing, so they never block the respawn loops.
 		targetSpawned +=8;
@@ -962,18 +962,18 @@ public class GameManager : MonoBehaviour {
 
 	void BullEyeSpawn8Level()
 	{
-		Vector3 left = BottleSpawnpoints[8].transform.position;
-		Quaternion quate = BottleSpawnpoints[8].transform.rotation;
+		Vector3 spawnpoint = BottleSpawnpoints[8].transform.position;
+		Quaternion quaternion = BottleSpawnpoints[8].transform.rotation;
 		
-		Instantiate (BulleyePack8, left,quate);
+		Instantiate (BulleyePack8, spawnpoint,quaternion);
 	}
 
 	void BullEyeSpawn9Level()
 	{
-		Vector3 left = BottleSpawnpoints[9].transform.position;
-		Quaternion quate = BottleSpawnpoints[9].transform.rotation;
+		Vector3 spawnpoint = BottleSpawnpoints[9].transform.position;
+		Quaternion quaternion = BottleSpawnpoints[9].transform.rotation;
 		
-		Instantiate (BulleyePack9, left,quate);
+		Instantiate (BulleyePack9, spawnpoint,quaternion);
 	}
 	//**********************************************************************************************************//
 
