@@ -10,12 +10,12 @@ using UnityEngine.UI;
 public class LanguagesScript : MonoBehaviour {
 
 	// Loading Level
-	[HeaderAttribute("Loading Level")]
+	[Header("Loading Level")]
 	public Text LoadingText;
 	public Text Opening;
 	
 	// Profile Menu
-	[HeaderAttribute("Profile Menu")]
+	[Header("Profile Menu")]
 	public Text Text_Name;						//Name:
 	public Text InputPlaceHolder;				// placeholder enter your name
 	public Text Text_Gender;					// Gender
@@ -28,7 +28,7 @@ public class LanguagesScript : MonoBehaviour {
 	
 	
 	// Main Menu Level
-	[HeaderAttribute("Main Menu")]
+	[Header("Main Menu")]
 	public Text Name_Title;						//Welcom Agent
 	public Text Pistol_Range;					//Pistol training
 	public Text Play_Text;						//play button
@@ -41,7 +41,7 @@ public class LanguagesScript : MonoBehaviour {
 	
 	
 	// Exit Menu
-	[HeaderAttribute("Exit Menu")]
+	[Header("Exit Menu")]
 	public Text Quit_Text;						//Quit?
 	public Text AreYouSure_Text;				//Are you sure you want to quit?
 	public Text Yes;							//Yes
@@ -50,7 +50,7 @@ public class LanguagesScript : MonoBehaviour {
 	public Text Exit_Score_text;
 	
 	// Setting Menu
-	[HeaderAttribute("Setting Menu")]
+	[Header("Setting Menu")]
 	public Text GameMusic;						//Game Music
 	public Text SoundEffect;					//Sound Effect
 	public Text Sensitivity;					//Sensitivity
@@ -61,12 +61,12 @@ public class LanguagesScript : MonoBehaviour {
 	public Text Setting_Score;
 	
 	// MainMenu Loading
-	[HeaderAttribute("MainMenu Loading")]
+	[Header("MainMenu Loading")]
 	public Text MainMenu_LoadingText;
 	public Text MainMenu_Opening;
 	
 	// Levels Menu
-	[HeaderAttribute("Levels Menu")]
+	[Header("Levels Menu")]
 	public Text L1;								//Target
 	public Text L2;								//Bulleye
 	public Text L3;								//Bottle
@@ -146,7 +146,7 @@ public class LanguagesScript : MonoBehaviour {
 	
 	
 	// Guns Level
-	[HeaderAttribute("Guns Level")]
+	[Header("Guns Level")]
 	public Text Guns_Loading;					//Loading Text
 	public Text Guns_Back;						//Back
 	public Text Guns_Text;						//Guns
